@@ -24,7 +24,7 @@ public static class Program
         PlayerPrefs.Open(prefsFile);
         Scenes.Register();
         Engine.Load("SplashScreen");
-        Engine.Frame(Step);
+        Frame();
     }
 
     public static void Command(string line)
@@ -34,14 +34,14 @@ public static class Program
         switch (words[0])
         {
             case "wait":
-                for (int i = (int)Math.Round(Number(words[1]) * 60); i > 0; i--) Engine.Frame(Step);
+                for (int i = (int)Math.Round(Number(words[1]) * 60); i > 0; i--) Frame();
                 return;
             case "touch":
                 var phase = Enum.Parse<TouchPhase>(words[1], true);
                 var point = new Vector2(Number(words[2]), Number(words[3]));
                 Input.touches = new[] { new Touch { position = point, phase = phase } };
                 Input.mousePosition = point;
-                Engine.Frame(Step);
+                Frame();
                 Input.touches = new Touch[0];
                 return;
             case "down":
@@ -52,7 +52,7 @@ public static class Program
                         if (words[0] == "down" && c is IPointerDownHandler down) down.OnPointerDown(new PointerEventData());
                         if (words[0] == "up" && c is IPointerUpHandler up) up.OnPointerUp(new PointerEventData());
                     }
-                Engine.Frame(Step);
+                Frame();
                 return;
             case "show":
                 foreach (var go in Engine.All.Where(o => o.name == words[1]))
@@ -76,13 +76,19 @@ public static class Program
             if (button == null || button.GetComponent<Button>()?.interactable == false)
             {
                 Engine.Print("not pressed: " + words[1] + " is not active and interactable");
-                Engine.Frame(Step);
+                Frame();
                 return;
             }
             EventSystem.current.currentSelectedGameObject = button;
         }
         Engine.Call(script, name[1]);
-        Engine.Frame(Step);
+        Frame();
+    }
+
+    /// <summary>One frame; after a scene load, one more, so that the new scene's scripts have started.</summary>
+    static void Frame()
+    {
+        if (Engine.Frame(Step)) Engine.Frame(Step);
     }
 
     static float Number(string word) => float.Parse(word, CultureInfo.InvariantCulture);

@@ -78,6 +78,7 @@ public static partial class Scenes
         foreach (var sound in new[] { "ButtonClickAudio", "GunShootAudio", "GlassBrokenAudio" })
             Prefab(sound, typeof(AudioSource), typeof(AudioSourceDestroy));
         Prefab("BackgroundMusicAudio", typeof(AudioSource), typeof(DontDestroy));
+        GamePlayPrefabs();
     }
 
     static GameObject Prefab(string name, params Type[] components)
@@ -124,7 +125,7 @@ public static partial class Scenes
                 {
                     var items = Array.CreateInstance(type.GetElementType(), Length(field.Name));
                     for (int i = 0; i < items.Length; i++)
-                        if (type.GetElementType() != typeof(bool)) items.SetValue(Placeholder(Item(field.Name, i), type.GetElementType()), i);
+                        if (!type.GetElementType().IsValueType) items.SetValue(Placeholder(Item(field.Name, i), type.GetElementType()), i);
                     field.SetValue(script, items);
                 }
                 else if ((type == typeof(GameObject) || type.IsSubclassOf(typeof(Component))) && field.GetValue(script) == null)
@@ -167,8 +168,4 @@ public static partial class Scenes
     }
 
     static string Item(string field, int i) => field == "LevelNoButton" ? "Button_Level" + (i + 1) : field + i;
-
-    static void GamePlay()
-    {
-    }
 }

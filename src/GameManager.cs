@@ -195,7 +195,7 @@ public class GameManager : MonoBehaviour
 
                 if (Levels[20].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
 
-                if (Levels[21].activeInHierarchy) { Level22Anim = true; RotateObject.RotationSpeedController = 1; }
+                if (Levels[21].activeInHierarchy) { Level22Anim = true; RotateObject.RotationSpeedController = 1; MovingTyre.TyreMoveSpeedController = 1; }
                 if (Levels[22].activeInHierarchy) { Level23Anim = true; RotateObject.RotationSpeedController = 1; }
                 if (Levels[23].activeInHierarchy) { Level24Anim = true; RotateObject.RotationSpeedController = 1; }
                 if (Levels[24].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
@@ -557,6 +557,7 @@ public class GameManager : MonoBehaviour
         #region Object Rotating .. Parachute .. Stick .. Tyre Controller
         RotateObject.RotationSpeedController = 0;
         MoveParachute.ParachuteController = 0;
+        MovingTyre.TyreMoveSpeedController = 0;
         MovingBottleLeft.bottleMovingSpeedController = 0;
         MovingBottleRight.bottleMovingSpeedController = 0;
         #endregion
@@ -612,6 +613,7 @@ public class GameManager : MonoBehaviour
         #region Object Rotating .. Parachute .. Stick .. Tyre Controller
         RotateObject.RotationSpeedController = 0;
         MoveParachute.ParachuteController = 0;
+        MovingTyre.TyreMoveSpeedController = 0;
         MovingBottleLeft.bottleMovingSpeedController = 0;
         MovingBottleRight.bottleMovingSpeedController = 0;
         #endregion
@@ -860,7 +862,7 @@ public class GameManager : MonoBehaviour
         if (Levels[18].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
         if (Levels[19].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
         if (Levels[20].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
-        if (Levels[21].activeInHierarchy) { Level22Anim = false; RotateObject.RotationSpeedController = 1; }
+        if (Levels[21].activeInHierarchy) { Level22Anim = false; RotateObject.RotationSpeedController = 1; MovingTyre.TyreMoveSpeedController = 1; }
         if (Levels[22].activeInHierarchy) { Level23Anim = true; RotateObject.RotationSpeedController = 1; }
         if (Levels[23].activeInHierarchy) { Level24Anim = true; RotateObject.RotationSpeedController = 1; }
         if (Levels[24].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }

@@ -6,7 +6,7 @@ public class MovingTyre : MonoBehaviour
     public float TryeRotateSpeed;
 
     /// <summary>
-    /// Shared by all tyres. Its initial 0 freezes both movement and spin.
+    /// Shared by all tyres. GameManager sets it to 1 while level 22's scenery runs and to 0 when it stops.
     /// </summary>
     public static float TyreMoveSpeedController=0;
     RotateObject RO= new RotateObject();

@@ -309,8 +309,8 @@ namespace UnityEngine
             Print("scene " + scene);
         }
 
-        /// <summary>One frame: Start, triggers, Update, coroutines, LateUpdate, the destroys due, then a requested scene.</summary>
-        public static void Frame(float dt)
+        /// <summary>One frame: Start, triggers, Update, coroutines, LateUpdate, the destroys due, then a requested scene; true when it loaded one.</summary>
+        public static bool Frame(float dt)
         {
             Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
@@ -332,7 +332,9 @@ namespace UnityEngine
                 if (due.Key is GameObject go) Remove(go);
                 else if (due.Key is Component c) c.gameObject?.components.Remove(c);
             }
-            if (pendingScene != null) Load(pendingScene);
+            if (pendingScene == null) return false;
+            Load(pendingScene);
+            return true;
         }
 
         static IEnumerable<MonoBehaviour> Running() =>
