@@ -99,7 +99,7 @@ namespace UnityEngine
         static float Degrees(double radians)
         {
             float d = (float)Math.Round(radians * 180 / Math.PI, 4) % 360;
-            return d < 0 ? d + 360 : d;
+            return d < 0 ? d + 360 : d + 0f;
         }
     }
 
