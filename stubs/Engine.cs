@@ -207,7 +207,11 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) => Engine.Print("" + message);
+        /// <summary>Prints the message; an empty one prints nothing.</summary>
+        public static void Log(object message)
+        {
+            if ("" + message != "") Engine.Print("" + message);
+        }
         public static void LogError(object message) => Engine.Print("error: " + message);
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }

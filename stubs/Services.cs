@@ -139,6 +139,7 @@ namespace UnityEngine
         internal static readonly LocalUser user = new LocalUser();
         static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
         static readonly Dictionary<string, double> achievements = new Dictionary<string, double>();
+        static readonly Dictionary<string, string> printed = new Dictionary<string, string>();
 
         public static ILocalUser localUser => user;
 
@@ -154,21 +155,23 @@ namespace UnityEngine
             }
         }
 
-        static bool Report(string what, Action<bool> callback)
+        /// <summary>Prints a report unless it repeats the last one about the same thing.</summary>
+        static bool Report(string about, string what, Action<bool> callback)
         {
-            Engine.Print("Play Games: " + what + (user.authenticated ? "" : " refused, not signed in"));
+            var line = "Play Games: " + what + (user.authenticated ? "" : " refused, not signed in");
+            if (!printed.TryGetValue(about, out var last) || last != line) Engine.Print(printed[about] = line);
             callback(user.authenticated);
             return user.authenticated;
         }
 
         public static void ReportScore(long score, string board, Action<bool> callback)
         {
-            if (Report("score " + score + " to " + board, callback)) scores[board] = score;
+            if (Report(board, "score " + score + " to " + board, callback)) scores[board] = score;
         }
 
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
         {
-            if (Report("achievement " + achievementID + " at " + progress, callback)) achievements[achievementID] = progress;
+            if (Report(achievementID, "achievement " + achievementID + " at " + progress, callback)) achievements[achievementID] = progress;
         }
 
         public static void ShowLeaderboardUI() =>
