@@ -34,7 +34,7 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t)
         {
             if (obj == null) return;
-            float due = Time.time + t;
+            double due = Time.now + t;
             if (!Engine.destroys.TryGetValue(obj, out var was) || due < was) Engine.destroys[obj] = due;
         }
 
@@ -130,7 +130,7 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal float resumeAt;
+        internal double resumeAt;
         internal int resumeFrame;
     }
 
@@ -200,7 +200,9 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float deltaTime, time, unscaledDeltaTime;
+        internal static double now;
+        public static float time => (float)now;
+        public static float deltaTime, unscaledDeltaTime;
         public static float timeScale = 1;
         public static int frameCount;
     }
@@ -272,7 +274,7 @@ namespace UnityEngine
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        internal static readonly Dictionary<Object, float> destroys = new Dictionary<Object, float>();
+        internal static readonly Dictionary<Object, double> destroys = new Dictionary<Object, double>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
@@ -318,7 +320,7 @@ namespace UnityEngine
         {
             Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
-            Time.time += Time.deltaTime;
+            Time.now += Time.deltaTime;
             Time.frameCount++;
             foreach (var b in Running().ToList())
                 if (!b.started && IsRunning(b)) { b.started = true; Call(b, "Start"); }
@@ -327,10 +329,10 @@ namespace UnityEngine
             foreach (var c in coroutines.ToList())
             {
                 if (!c.owner.gameObject.activeInHierarchy) coroutines.Remove(c);
-                else if (Time.time >= c.resumeAt && Time.frameCount >= c.resumeFrame && !Step(c)) coroutines.Remove(c);
+                else if (Time.now >= c.resumeAt && Time.frameCount >= c.resumeFrame && !Step(c)) coroutines.Remove(c);
             }
             foreach (var b in Running().ToList()) if (b.started && IsRunning(b)) Call(b, "LateUpdate");
-            foreach (var due in destroys.Where(d => d.Value <= Time.time).ToList())
+            foreach (var due in destroys.Where(d => d.Value <= Time.now).ToList())
             {
                 destroys.Remove(due.Key);
                 if (due.Key is GameObject go) Remove(go);
@@ -353,7 +355,7 @@ namespace UnityEngine
             try { more = c.routine.MoveNext(); }
             catch (Exception e) { Fail(e, c.owner.GetType().Name + " coroutine"); return false; }
             if (!more) return false;
-            c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
+            c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.now + w.seconds : 0;
             c.resumeFrame = Time.frameCount + 1;
             return true;
         }

@@ -11,6 +11,7 @@ using Xunit;
 public class Game
 {
     readonly List<string> commands = new List<string>();
+    List<string> ran;
     readonly string prefs = Path.GetTempFileName();
     (int x, int y) aim = (400, 360);
     public string[] Lines = new string[0];
@@ -52,6 +53,7 @@ public class Game
         process.StandardInput.Close();
         Assert.True(process.WaitForExit(60000), "the game did not end");
         Lines = output.Result.Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
+        ran = commands.ToList();
         commands.Clear();
         aim = (400, 360);
         return this;
@@ -59,6 +61,18 @@ public class Game
 
     /// <summary>The last show line of that object.</summary>
     public string Show(string name) => Lines.LastOrDefault(l => l.StartsWith("show " + name + " ")) ?? "";
+
+    /// <summary>The lines of each show command of that name, in order.</summary>
+    public string[][] Shows(string name)
+    {
+        var lines = Lines.Where(l => l.StartsWith("show " + name + " ")).ToArray();
+        int shows = ran.Count(c => c == "show " + name);
+        return lines.Chunk(lines.Length / shows).ToArray();
+    }
+
+    /// <summary>The position a show line prints.</summary>
+    public static float[] Position(string line) =>
+        line.Split("position=(")[1].Split(')')[0].Split(", ").Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
 
     public bool Printed(string text) => Lines.Any(l => l.Contains(text));
 
