@@ -93,7 +93,7 @@ public static partial class Scenes
     {
         int number = index + 1;
         var level = Obj("Level" + number, null);
-        var caps = Enumerable.Range(0, Targets[index]).Select(k => Bottle(BottleNames[k], new Vector3(-17 + 2 * k, -1, 20), level)).ToArray();
+        var bottles = Enumerable.Range(0, Targets[index]).Select(k => Bottle(BottleNames[k], new Vector3(-17 + 2 * k, -1, 20), level)).ToArray();
         if (number == 14 || number == 44)
             Mover<CreateParachute>(level, "CreateParachute", new Vector3(0, 12, 20)).Parachute = prefabs["Parachute"];
         if (number == 22)
@@ -116,9 +116,9 @@ public static partial class Scenes
         if (number == 46)
         {
             var groups = Mover<ActiveTeruFalse>(level, "BottleGroups", Vector3.zero);
-            groups.bottleGroup1 = caps.Take(6).ToArray();
-            groups.bottleGroup2 = caps.Skip(6).Take(6).ToArray();
-            groups.bottleGroup3 = caps.Skip(12).Take(6).ToArray();
+            groups.bottleGroup1 = bottles.Take(6).ToArray();
+            groups.bottleGroup2 = bottles.Skip(6).Take(6).ToArray();
+            groups.bottleGroup3 = bottles.Skip(12).Take(6).ToArray();
         }
         if (number == 16) Mover<RotateObject>(level, "Stick", new Vector3(0, 8, 20)).RotationSpeed = 90;
         if (number == 30)
@@ -137,21 +137,28 @@ public static partial class Scenes
         return go.GetComponent<T>();
     }
 
-    /// <summary>A bottle: the cap named BottleAnimPoint holds the body, so a cap shot breaks the whole bottle.</summary>
+    /// <summary>
+    /// A bottle: an object named after it holds the cap (BottleAnimPoint), which holds the body of
+    /// the same name. A cap shot removes the cap with the body; a body shot removes the bottle that
+    /// GameObject.Find meets first under that name, the holder, so either breaks the whole bottle once.
+    /// </summary>
     static GameObject Bottle(string body, Vector3 capPosition, GameObject parent)
     {
+        var bottle = new GameObject(body);
+        bottle.transform.SetParent(parent.transform);
+        bottle.transform.position = capPosition;
         var cap = new GameObject("BottleAnimPoint");
-        cap.transform.SetParent(parent.transform);
-        cap.transform.position = capPosition;
+        cap.transform.SetParent(bottle.transform);
+        cap.transform.localPosition = Vector3.zero;
         cap.AddComponent<Collider>().size = Vector3.one;
         var destroy = cap.AddComponent<DestroyBottle>();
         destroy.particle = prefabs["ParticleOrange"];
         destroy.particlePlus50 = prefabs["ParticlePlus50"];
         destroy.brockenSound = prefabs["GlassBrokenAudio"];
-        var bottle = new GameObject(body);
-        bottle.AddComponent<Collider>().size = new Vector3(1.5f, 3, 1);
-        bottle.transform.SetParent(cap.transform);
-        bottle.transform.localPosition = new Vector3(0, -2, 0);
-        return cap;
+        var glass = new GameObject(body);
+        glass.AddComponent<Collider>().size = new Vector3(1.5f, 3, 1);
+        glass.transform.SetParent(cap.transform);
+        glass.transform.localPosition = new Vector3(0, -2, 0);
+        return bottle;
     }
 }

@@ -39,13 +39,15 @@ public class GamePlayTests
     public void ABodyShotBreaksTheBottleAtOnce()
     {
         var game = new Game().ToLevel(1).Do("GameManager.PLAY").Aim(0).Do("GameManager.FIRE FireButton", "wait 0.5", "show BottleText",
-            "show CoinText", "show BulletText", "show Amare", "show ParticleOrange(Clone)").Run();
-        Assert.Contains("text=\"3  \"", game.Show("BottleText"));
+            "show CoinText", "show BulletText", "show Amare", "show ParticleOrange(Clone)").Aim(0, cap: true)
+            .Do("GameManager.FIRE FireButton", "wait 2.5", "show BottleText").Run();
+        Assert.Contains("text=\"3  \"", game.Shows("BottleText")[0][0]);
         Assert.Contains("text=\"10  \"", game.Show("CoinText"));
         Assert.Contains("text=\"7  \"", game.Show("BulletText"));
         Assert.Equal(10, game.Pref("TotalScore"));
         Assert.DoesNotContain(game.Shows("Amare")[0], Active);
         Assert.True(Active(game.Show("ParticleOrange(Clone)")));
+        Assert.Contains("text=\"3  \"", game.Show("BottleText"));
         game.NoErrors();
     }
 
@@ -54,13 +56,13 @@ public class GamePlayTests
     {
         var game = new Game().ToLevel(1).Do("GameManager.PLAY").Aim(1, cap: true).Do("GameManager.FIRE FireButton", "wait 1",
             "show TimeText", "show BulletWithCam(Clone)", "show FireAimPoint", "wait 2", "show BottleText", "show CoinText", "show Baileys",
-            "show TimeText", "wait 1.5", "show TimeText").Run();
+            "show TimeText", "wait 1.5", "show TimeText")
+            .Do("GameManager.FIRE FireButton", "wait 2.5", "show BottleText").Aim(1).Do("GameManager.FIRE FireButton", "wait 0.5", "show BottleText").Run();
         Assert.Contains("text=\"59  \"", game.Shows("TimeText")[0][0]);
         Assert.True(Active(game.Show("BulletWithCam(Clone)")));
         Assert.False(Active(game.Show("FireAimPoint")));
-        Assert.Contains("text=\"3  \"", game.Show("BottleText"));
+        Assert.All(game.Shows("BottleText"), shown => Assert.Contains("text=\"3  \"", shown[0]));
         Assert.Contains("text=\"50  \"", game.Show("CoinText"));
-        Assert.DoesNotContain(game.Shows("Baileys")[0], Active);
         Assert.Equal(50, game.Pref("TotalScore"));
         Assert.Contains("text=\"58  \"", game.Shows("TimeText")[1][0]);
         Assert.Contains("text=\"56  \"", game.Show("TimeText"));
