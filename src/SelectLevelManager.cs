@@ -254,6 +254,7 @@ public class SelectLevelManager : MonoBehaviour {
 	public void BACK () {
 		Instantiate (ButtonClickAudio, this.transform.position, this.transform.rotation);
 		SceneManager.LoadScene ("SelectWeapon");
+		Destroy (this.gameObject);
 	}
 
 	public void STORE () {

@@ -126,6 +126,16 @@ public class WeaponAndLevelTests
     }
 
     [Fact]
+    public void AfterGoingBackTheLevelChosenNextIsPlayed()
+    {
+        var game = new Game(Completed(10)).Do(Levels).Do("SelectLevelManager.OnClickedButton Button_Level3", "SelectLevelManager.BACK",
+            "WeaponManager.CONTINUE", "SelectLevelManager.OnClickedButton Button_Level5", "SelectLevelManager.Continue Continue_Button",
+            "show Level5", "show Level3").Run();
+        Assert.Contains("active=True", game.Show("Level5"));
+        Assert.Contains("active=False", game.Show("Level3"));
+    }
+
+    [Fact]
     public void TheLevelStorePagesAndBack()
     {
         var game = new Game().Do(Levels).Do("SelectLevelManager.STORE", "show StorePanel", "SelectLevelManager.STORE_NEXT", "show Screen1",
