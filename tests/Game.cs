@@ -16,6 +16,9 @@ public class Game
     (int x, int y) aim = (400, 360);
     public string[] Lines = new string[0];
 
+    public static readonly string[] StoreButtons = { "ADS_FREE", "UNLOCK_ALL_WEAPONS", "UNLOCK_ALL_LEVEL", "UNLOCK_LEVEL_6TO10",
+        "UNLOCK_LEVEL_11TO20", "UNLOCK_LEVEL_21TO30", "COIN_20000", "COIN_50000", "COIN_75000", "COIN_100000", "COIN_150000", "COIN_300000" };
+
     public Game(params string[] savedPrefs) => File.WriteAllLines(prefs, savedPrefs);
 
     /// <summary>A prefs file with levels 1 to n-1 completed, so level n is open.</summary>

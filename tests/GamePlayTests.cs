@@ -60,6 +60,7 @@ public class GamePlayTests
             .Do("GameManager.FIRE FireButton", "wait 2.5", "show BottleText").Aim(1).Do("GameManager.FIRE FireButton", "wait 0.5", "show BottleText").Run();
         Assert.Contains("text=\"59  \"", game.Shows("TimeText")[0][0]);
         Assert.True(Active(game.Show("BulletWithCam(Clone)")));
+        Assert.DoesNotContain("rotation=(0, 0, 0)", game.Show("BulletWithCam(Clone)"));
         Assert.False(Active(game.Show("FireAimPoint")));
         Assert.All(game.Shows("BottleText"), shown => Assert.Contains("text=\"3  \"", shown[0]));
         Assert.Contains("text=\"50  \"", game.Show("CoinText"));

@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests
 {
     [Fact]
-    public void StartOpensTheMenuWithAdsKeepsTheScreenAwakeAndPulsesPlay()
+    public void StartOpensTheMenuWithAdsAndPulsesPlay()
     {
         var game = new Game().Do("show PlayButton", "SplashScreenManager.PLAY", "WeaponManager.BACK", "show AdMobAdManager").Run();
         Assert.Equal("scene SplashScreen", game.Lines[0]);
@@ -36,6 +36,8 @@ public class MenuTests
         Assert.Contains("mute=False", game.Show("BackgroundMusicAudio"));
         Assert.Equal(0, game.Pref("BackgroundMusic"));
         Assert.Equal(1, game.Pref("SoundEffect"));
+        game.ToLevel(1).Do("GameManager.PLAY", "GameManager.FIRE FireButton", "show GunShootAudio(Clone)").Run();
+        Assert.Contains("mute=True", game.Show("GunShootAudio(Clone)"));
     }
 
     [Fact]
@@ -156,9 +158,7 @@ public class MenuTests
     [Fact]
     public void EveryStoreButtonAsksTheStoreWhichAnswersUnpaid()
     {
-        var buttons = new[] { "ADS_FREE", "UNLOCK_ALL_WEAPONS", "UNLOCK_ALL_LEVEL", "UNLOCK_LEVEL_6TO10", "UNLOCK_LEVEL_11TO20",
-            "UNLOCK_LEVEL_21TO30", "COIN_20000", "COIN_50000", "COIN_75000", "COIN_100000", "COIN_150000", "COIN_300000" };
-        var game = new Game().Do(Array.ConvertAll(buttons, b => "InAppPurchageManager." + b)).Run();
+        var game = new Game().Do(Array.ConvertAll(Game.StoreButtons, b => "InAppPurchageManager." + b)).Run();
         Assert.Equal(12, Array.FindAll(game.Lines, l => l.StartsWith("store: purchase of")).Length);
         Assert.Equal(12, Array.FindAll(game.Lines, l => l.EndsWith("nothing granted.")).Length);
         Assert.Equal(0, game.Pref("TotalScore"));

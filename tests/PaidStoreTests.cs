@@ -14,8 +14,7 @@ public class PaidStoreTests
         Engine.Output = output.WriteLine;
         UnityPurchasing.Paid = product => true;
         Program.Start(prefs);
-        foreach (var button in new[] { "ADS_FREE", "UNLOCK_ALL_WEAPONS", "UNLOCK_ALL_LEVEL", "UNLOCK_LEVEL_6TO10", "UNLOCK_LEVEL_11TO20",
-            "UNLOCK_LEVEL_21TO30", "COIN_20000", "COIN_50000", "COIN_75000", "COIN_100000", "COIN_150000", "COIN_300000" })
+        foreach (var button in Game.StoreButtons)
             Program.Command("InAppPurchageManager." + button);
         Assert.Equal(1, PlayerPrefs.GetInt("AdsFree"));
         Assert.Equal(1, PlayerPrefs.GetInt("UnlockAllWeapon"));
