@@ -64,7 +64,6 @@ namespace UnityEngine
             Engine.objects.Add(this);
         }
 
-        public bool activeSelf => active;
         public bool activeInHierarchy => active && inScene && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         public void SetActive(bool value)
@@ -150,8 +149,6 @@ namespace UnityEngine
 
         public Transform parent { get => parentTransform; set => SetParent(value); }
         public Transform root => parentTransform == null ? this : parentTransform.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int index) => children[index];
 
         public Vector3 position
         {
@@ -202,7 +199,7 @@ namespace UnityEngine
     {
         internal static double now;
         public static float time => (float)now;
-        public static float deltaTime, unscaledDeltaTime;
+        public static float deltaTime;
         public static float timeScale = 1;
         public static int frameCount;
     }
@@ -214,7 +211,6 @@ namespace UnityEngine
         {
             if ("" + message != "") Engine.Print("" + message);
         }
-        public static void LogError(object message) => Engine.Print("error: " + message);
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
@@ -282,7 +278,6 @@ namespace UnityEngine
         static string pendingScene;
 
         public static Action<string> Output = Console.WriteLine;
-        public static string Scene { get; private set; }
 
         public static void Print(string line) => Output(line);
         public static void Register(string scene, Action build) => scenes[scene] = build;
@@ -310,7 +305,6 @@ namespace UnityEngine
             building = true;
             try { scenes[scene](); }
             finally { building = false; }
-            Scene = scene;
             foreach (var go in objects.ToList()) Awaken(go);
             Print("scene " + scene);
         }
@@ -318,7 +312,6 @@ namespace UnityEngine
         /// <summary>One frame: Start, triggers, Update, coroutines, LateUpdate, the destroys due, then a requested scene; true when it loaded one.</summary>
         public static bool Frame(float dt)
         {
-            Time.unscaledDeltaTime = dt;
             Time.deltaTime = dt * Time.timeScale;
             Time.now += Time.deltaTime;
             Time.frameCount++;
