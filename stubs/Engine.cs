@@ -329,7 +329,6 @@ namespace UnityEngine
             {
                 destroys.Remove(due.Key);
                 if (due.Key is GameObject go) Remove(go);
-                else if (due.Key is Component c) c.gameObject?.components.Remove(c);
             }
             if (pendingScene == null) return false;
             Load(pendingScene);
@@ -339,7 +338,7 @@ namespace UnityEngine
         static IEnumerable<MonoBehaviour> Running() =>
             objects.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<MonoBehaviour>();
 
-        static bool IsRunning(MonoBehaviour b) => b.enabled && b.gameObject.activeInHierarchy && b.gameObject.components.Contains(b);
+        static bool IsRunning(MonoBehaviour b) => b.enabled && b.gameObject.activeInHierarchy;
 
         /// <summary>Runs a coroutine to its next yield; false when it has ended.</summary>
         internal static bool Step(Coroutine c)
@@ -392,15 +391,10 @@ namespace UnityEngine
         internal static GameObject Copy(GameObject original, Transform parent)
         {
             var copy = new GameObject(original.name) { tag = original.tag, layer = original.layer, active = original.active };
+            copy.transform.parent = parent;
             copy.transform.localPosition = original.transform.localPosition;
             copy.transform.localRotation = original.transform.localRotation;
             copy.transform.localScale = original.transform.localScale;
-            if (parent != null)
-            {
-                copy.transform.parent = parent;
-                copy.transform.localPosition = original.transform.localPosition;
-                copy.transform.localRotation = original.transform.localRotation;
-            }
             foreach (var c in original.components.Where(c => !(c is Transform)))
             {
                 var fields = c.CopyFields();
