@@ -66,11 +66,6 @@ public class InAppPurchase : MonoBehaviour, IStoreListener
 
     void BuyProductID(string productId)
     {
-        if (m_StoreController == null)
-        {
-            Debug.Log("Purchase of " + productId + " failed: the store is not initialized.");
-            return;
-        }
         m_StoreController.InitiatePurchase(productId);
     }
 

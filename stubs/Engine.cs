@@ -15,8 +15,6 @@ namespace UnityEngine
         internal bool destroyed;
         public virtual string name { get => ownName; set => ownName = value; }
 
-        public static T Instantiate<T>(T original) where T : Object => Instantiate(original, Vector3.zero, Quaternion.identity);
-
         /// <summary>Copies a GameObject, its children and its components' fields into the scene; the copy's name ends in "(Clone)".</summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
@@ -281,7 +279,7 @@ namespace UnityEngine
 
         public static void Print(string line) => Output(line);
         public static void Register(string scene, Action build) => scenes[scene] = build;
-        public static void RequestScene(string scene) => pendingScene = scene;
+        internal static void RequestScene(string scene) => pendingScene = scene;
 
         /// <summary>Every object in the scene, inactive ones too, in the order they were made.</summary>
         public static IEnumerable<GameObject> All => objects;
@@ -305,7 +303,7 @@ namespace UnityEngine
             building = true;
             try { scenes[scene](); }
             finally { building = false; }
-            foreach (var go in objects.ToList()) Awaken(go);
+            foreach (var go in objects.Where(o => o.transform.parent == null).ToList()) Awaken(go);
             Print("scene " + scene);
         }
 
