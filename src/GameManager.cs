@@ -231,7 +231,7 @@ public class GameManager : MonoBehaviour
 
                 if (Levels[43].activeInHierarchy) { RotateObject.RotationSpeedController = 1; MoveParachute.ParachuteController = 1; MovingBottleLeft.bottleMovingSpeedController = 1; MovingBottleRight.bottleMovingSpeedController = 1; }
                 if (Levels[44].activeInHierarchy) { RotateObject.RotationSpeedController = 1; }
-                if (Levels[45].activeInHierarchy) { Level46Anim = true; RotateObject.RotationSpeedController = 1; }
+                if (Levels[45].activeInHierarchy) { ActiveTeruFalse.Active = true; Level46Anim = true; RotateObject.RotationSpeedController = 1; }
                 if (Levels[46].activeInHierarchy) { Level47Anim = true; RotateObject.RotationSpeedController = 1; }
                 if (Levels[47].activeInHierarchy) { Level48Anim = true; RotateObject.RotationSpeedController = 1; }
 
@@ -440,8 +440,8 @@ public class GameManager : MonoBehaviour
                 if (Levels[42].activeInHierarchy) { RotateObject.RotationSpeedController = 0; }
                 if (Levels[43].activeInHierarchy) { RotateObject.RotationSpeedController = 0; MoveParachute.ParachuteController = 0; MovingBottleLeft.bottleMovingSpeedController = 0; MovingBottleRight.bottleMovingSpeedController = 0; }
                 if (Levels[44].activeInHierarchy) { RotateObject.RotationSpeedController = 0; }
-                // Levels[45] is the only level that toggles ActiveTeruFalse.Active. PLAY sets it
-                // back to true.
+                // Levels[45] is the only level that toggles ActiveTeruFalse.Active. PLAY and the
+                // conveyer animation block in Update set it back to true.
                 if (Levels[45].activeInHierarchy) { ActiveTeruFalse.Active = false; }
                 if (Levels[45].activeInHierarchy) { Level46Anim = false; RotateObject.RotationSpeedController = 0; }
                 if (Levels[46].activeInHierarchy) { Level47Anim = false; RotateObject.RotationSpeedController = 0; }

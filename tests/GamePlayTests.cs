@@ -233,6 +233,10 @@ public class GamePlayTests
         bool shown(int i, string bottle) => game.Shows(bottle)[i].Any(Active);
         Assert.True(shown(0, "Amare") && !shown(0, "Line01"));
         Assert.True(!shown(1, "Amare") && shown(1, "Line01"));
+        game.ToLevel(46).Do("GameManager.PLAY", "wait 1.2").Aim(0, cap: true).Do("GameManager.FIRE FireButton", "wait 4", "show BottleText",
+            "show cointreau", "wait 1", "show cointreau", "wait 1", "show cointreau", "wait 1", "show cointreau").Run();
+        Assert.Contains("text=\"17  \"", game.Show("BottleText"));
+        Assert.Contains(game.Shows("cointreau"), lines => lines.Any(Active));
     }
 
     [Fact]
