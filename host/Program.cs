@@ -54,6 +54,9 @@ public static class Program
                     }
                 Frame();
                 return;
+            case "signin":
+                Social.SignInAccepted = words[1] == "yes";
+                return;
             case "show":
                 foreach (var go in Engine.All.Where(o => o.name == words[1]))
                     Engine.Print("show " + go.name + " active=" + go.activeInHierarchy + " position=" + go.transform.position

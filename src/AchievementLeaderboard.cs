@@ -15,7 +15,7 @@ public class AchievementLeaderboard : MonoBehaviour {
 		if(SignOut == false)
 		{
 			Social.localUser.Authenticate ((bool success) => {
-				SignIn = true;
+				SignIn = success;
 			});
 		}
 		// The stored total is reported on every Start. PlayerPrefs returns 0 if "TotalScore" was
@@ -39,7 +39,7 @@ public class AchievementLeaderboard : MonoBehaviour {
 	{
 		Instantiate (ButtonClickAudio, this.transform.position, this.transform.rotation);
 		Social.localUser.Authenticate ((bool success) => {
-			SignIn = true;
+			SignIn = success;
 		});
 	}
 	public void SIGN_OUT()

@@ -143,15 +143,18 @@ namespace UnityEngine
 
         public static ILocalUser localUser => user;
 
+        /// <summary>The player's answer when asked to sign in; the host's `signin yes|no` sets it.</summary>
+        public static bool SignInAccepted = true;
+
         internal class LocalUser : ILocalUser
         {
             public bool authenticated { get; internal set; }
 
             public void Authenticate(Action<bool> callback)
             {
-                authenticated = true;
-                Engine.Print("Play Games: signed in");
-                callback(true);
+                authenticated = SignInAccepted;
+                Engine.Print(authenticated ? "Play Games: signed in" : "Play Games: sign-in cancelled");
+                callback(authenticated);
             }
         }
 

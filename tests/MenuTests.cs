@@ -153,6 +153,10 @@ public class MenuTests
         Assert.True(game.Printed("score 900 to YOUR_LEADERBOARD_ID refused, not signed in"));
         Assert.True(game.Printed("Play Games achievements:"));
         game.NoErrors();
+        game.Do("signin no", "SplashScreenManager.PLAY", "WeaponManager.BACK", "show SignInButton", "AchievementLeaderboard.SIGN_IN SignInButton",
+            "show SignInButton").Run();
+        Assert.All(game.Shows("SignInButton"), show => Assert.Contains("active=True", show[0]));
+        game.NoErrors();
     }
 
     [Fact]
