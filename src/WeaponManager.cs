@@ -48,7 +48,7 @@ public class WeaponManager : MonoBehaviour {
 
     /// <summary>
     /// Cleared on each move and set again by WaitAndActive. This stops a second press from
-    /// computing new targets while the strip is still sliding.
+    /// computing new targets, and CONTINUE from acting, while the strip is still sliding.
     /// </summary>
     bool next = true;
     bool prev = true;
@@ -215,6 +215,10 @@ public class WeaponManager : MonoBehaviour {
             Frame[5].transform.position = new Vector3(Frame[5].transform.position.x - 7, Frame[5].transform.position.y, Frame[5].transform.position.z);
             Frame[6].transform.position = new Vector3(Frame[6].transform.position.x - 7, Frame[6].transform.position.y, Frame[6].transform.position.z);
         }
+        // The buttons follow the saved gun as NEXT and PREVIOUS set them: no Next at slot 6, no
+        // Previous at slot 0.
+        NextButton.SetActive(PlayerPrefs.GetInt("ActiveGun") < 6);
+        PrevButton.SetActive(PlayerPrefs.GetInt("ActiveGun") > 0);
     }
 
     void Update()
@@ -246,8 +250,9 @@ public class WeaponManager : MonoBehaviour {
         }
 
         // Needed because returning to slot 0 leaves nextCounter outside the 1 to 6 window above.
-        // PREVIOUS copies it into prevCounter so this branch can finish the slide.
-        if (prevCounter == 0)
+        // PREVIOUS copies it into prevCounter so this branch can finish the slide. NEXT leaves
+        // prevCounter at 0, so the else keeps the strip from moving twice in one frame.
+        else if (prevCounter == 0)
         {
             weapon[0].transform.position = Vector3.MoveTowards(weapon[0].transform.position, pos0, 10 * Time.deltaTime);
             weapon[1].transform.position = Vector3.MoveTowards(weapon[1].transform.position, pos1, 10 * Time.deltaTime);
@@ -454,11 +459,13 @@ public class WeaponManager : MonoBehaviour {
     /// Acts on the gun whose x is strictly between -7 and 7, which is the centred one; neighbours
     /// at exactly 7 or -7 are left out. An owned gun is selected and the level screen loads. A
     /// locked gun is bought if TotalScore covers its price; otherwise the store opens. Prices for
-    /// guns 1 to 6 are 25000, 50000, 100000, 150000, 200000 and 350000.
+    /// guns 1 to 6 are 25000, 50000, 100000, 150000, 200000 and 350000. While the strip still slides,
+    /// two guns lie in that window, so a press then does nothing.
     /// </summary>
     public void CONTINUE()
     {
         Instantiate(ButtonClickAudio, transform.position, transform.rotation);
+        if (!next) return;
 
         if (weapon[0].transform.position.x < 7 && weapon[0].transform.position.x > -7)
         {

@@ -23,13 +23,16 @@ public class WeaponAndLevelTests
         Assert.Contains("active=False", Array.Find(game.Lines, l => l.StartsWith("show NextButton")));
         Assert.Contains("position=(0, 0, 0)", game.Show("weapon6"));
         Assert.Contains("active=True", game.Show("NextButton"));
+        game = new Game("ActiveGun=6").Do(Weapons, "show NextButton", "WeaponManager.PREVIOUS PrevButton", "wait 1", "show weapon5").Run();
+        Assert.Contains("active=False", game.Show("NextButton"));
+        Assert.Contains("position=(0, 0, 0)", game.Show("weapon5"));
     }
 
     [Fact]
     public void AnOwnedGunIsChosenAndALockedOneBoughtWithCoins()
     {
-        var game = new Game("TotalScore=30000").Do(Weapons, "show Gun1_Price", "WeaponManager.NEXT", "wait 1.5", "WeaponManager.CONTINUE",
-            "show Gun1_Price_Avail", "show Gun1_Price", "WeaponManager.CONTINUE").Run();
+        var game = new Game("TotalScore=30000").Do(Weapons, "show Gun1_Price", "WeaponManager.NEXT", "WeaponManager.CONTINUE", "wait 1.5",
+            "WeaponManager.CONTINUE", "show Gun1_Price_Avail", "show Gun1_Price", "WeaponManager.CONTINUE").Run();
         Assert.Contains("active=True", Array.Find(game.Lines, l => l.StartsWith("show Gun1_Price ")));
         Assert.Contains("active=True", game.Show("Gun1_Price_Avail"));
         Assert.Contains("active=False", game.Show("Gun1_Price"));
