@@ -342,7 +342,7 @@ public class DailyRewards : MonoBehaviour
 			diff = secondDate.Subtract(FirstDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
             if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -357,7 +357,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(SecondDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -372,7 +372,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(ThirdDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -387,7 +387,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(FourthDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -402,7 +402,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(FifthDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -417,7 +417,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(SixthDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);
@@ -432,7 +432,7 @@ public class DailyRewards : MonoBehaviour
             diff = secondDate.Subtract(SeventhDate);
             Hour.text = "" + (23 - diff.Hours) + ": ";
             Minute.text = "" + (59 - diff.Minutes) + ": ";
-            Second.text = "" + (60 - diff.Seconds);
+            Second.text = "" + (59 - diff.Seconds);
 			if (diff.Hours >= 24 || diff.Days >= 1)
 			{
 				PlayerPrefs.SetInt("Claim", 1);

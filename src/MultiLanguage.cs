@@ -74,7 +74,10 @@ public class MultiLanguage : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-
+		// The counter follows the saved language, so LANG goes on to the next one after a restart.
+		if (PlayerPrefs.GetInt("Language") > 1) {
+			counter = PlayerPrefs.GetInt("Language");
+		}
 	}
 
 	// Update is called once per frame

@@ -120,7 +120,7 @@ public class SelectLevelManager : MonoBehaviour {
 			nextButton.interactable = false;
 		}
 
-		for (int i = 1; i < 50; i++) {
+		for (int i = 0; i < 50; i++) {
 			if (i == Active_Level) {
 				ImageGlow [i].SetActive (true);
 			} else {

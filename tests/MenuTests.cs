@@ -90,7 +90,7 @@ public class MenuTests
         var game = new Game().Do("MultiLanguage.LANG", "MultiLanguage.LANG", "show Settings").Run();
         Assert.Contains("text=\"设置\"", game.Show("Settings"));
         Assert.Equal(3, game.Pref("Language"));
-        game.Do(new[] { "show Settings" }.Concat(Enumerable.Repeat("MultiLanguage.LANG", 10)).Append("show Settings").ToArray()).Run();
+        game.Do(new[] { "show Settings" }.Concat(Enumerable.Repeat("MultiLanguage.LANG", 8)).Append("show Settings").ToArray()).Run();
         Assert.Contains("text=\"设置\"", Array.Find(game.Lines, l => l.StartsWith("show Settings")));
         Assert.Contains("text=\"Settings\"", game.Show("Settings"));
         Assert.Equal(1, game.Pref("Language"));
