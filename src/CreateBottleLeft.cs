@@ -21,7 +21,7 @@ public class CreateBottleLeft : MonoBehaviour {
 		yield return new WaitForSeconds(WaitTime);
 		// i starts at 0, so the first spawn uses bottle[1]. After that it cycles 0, 1, 2.
 		i++;
-		GameObject go = (GameObject)Instantiate (bottle[i], this.transform.position, this.transform.rotation);
+		GameObject go = Instantiate (bottle[i], this.transform.position, this.transform.rotation);
 		go.transform.SetParent(this.transform);
 		// The static speed is shared by every MovingBottleRight rather than set per bottle.
 		MovingBottleRight.bottleMovingSpeed = Random.Range (-12, -30);

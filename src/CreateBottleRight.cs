@@ -21,7 +21,7 @@ public class CreateBottleRight : MonoBehaviour {
 		yield return new WaitForSeconds(WaitTime);
 		// i starts at -1, so spawns cycle bottle[0], [1], [2]. At least three prefabs are needed.
 		i++;
-		GameObject go = (GameObject)Instantiate (bottle[i], this.transform.position, this.transform.rotation);
+		GameObject go = Instantiate (bottle[i], this.transform.position, this.transform.rotation);
 		go.transform.SetParent(this.transform);
 		// The static speed is shared by every MovingBottleLeft.
 		MovingBottleLeft.bottleMovingSpeed = Random.Range (-8, -28);

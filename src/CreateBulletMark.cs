@@ -13,7 +13,7 @@ public class CreateBulletMark : MonoBehaviour {
 		// Clearing the flag after use keeps one hit from leaving several marks.
 		if (BulletMove.collideOther == true)
 		{
-			GameObject go = (GameObject)Instantiate(bulletMark, BulletMove.tempPos , Quaternion.identity);
+			GameObject go = Instantiate(bulletMark, BulletMove.tempPos , Quaternion.identity);
 			go.transform.SetParent(this.transform);
 			BulletMove.collideOther = false;
 		}

@@ -22,7 +22,7 @@ public class CreateParachute : MonoBehaviour {
 		yield return new WaitForSeconds(WaitTime);
 		// The integer overload excludes the max, so the next delay is 7, 8 or 9 seconds.
 		createTime = Random.Range (7, 10);
-		GameObject go = (GameObject)Instantiate (Parachute, this.transform.position, this.transform.rotation);
+		GameObject go = Instantiate (Parachute, this.transform.position, this.transform.rotation);
 		go.transform.SetParent(this.transform);
 		StartCoroutine ( CreateParachuteTime( createTime ) );
 	}
